@@ -1,0 +1,124 @@
+using salePoint.Models;
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+
+namespace salePoint.Controllers
+{
+    public class HomeController : Controller
+    {
+        ProductRepository ip = new ProductRepository();
+        MyDataBaseEntities ed = new MyDataBaseEntities();
+        public ActionResult Index()
+        {
+            Session["cat"] = ip.GetListOfCategory();
+            return View(ip.GetList());
+        }
+        public ActionResult Login()
+        {
+            if (Session["useremail"] == null)
+            {
+                return View();
+            }
+            else
+                return View("BuyingProduct");
+        }
+        public ActionResult Contact()
+        {
+            if (Session["useremail"] == null)
+                return View("Login");
+            else
+                return View();
+        }
+        public ActionResult About()
+        {
+            return View();
+        }
+        public ActionResult SignUp()
+        {
+            if (Session["useremail"] == null)
+            {
+                return View();
+            }
+            else
+                return View("Index");
+        }
+        public ActionResult Electronics()
+        {
+            return View();
+        }
+        public ActionResult Cosmatics()
+        {
+            return View();
+        }
+        public ActionResult callAdmin()
+        {
+            return RedirectToAction("AdminHome", "Admin");
+        }
+        public ActionResult callAddProducts()
+        {
+            return RedirectToAction("AddProducts", "Admin");
+        }
+        public ActionResult PlaceOrder(Order o)
+        {
+            string email = Session["useremail"].ToString();
+            ed.Registereds.First(x => x.Email == email);
+
+            return View("Index", ip.GetList());
+        }
+        public ActionResult callRemoveProducts()
+        {
+            return RedirectToAction("RemoveProducts", "Admin");
+        }
+        public ActionResult Registered(Registered obj)
+        {
+            ed.Registereds.Add(obj);
+            ed.SaveChanges();
+            return View("Login");
+        }
+        public ActionResult ContactAdmin(ContactAdmin o)
+        {
+            ed.ContactAdmins.Add(o);
+            ed.SaveChanges();
+            return View();
+        }
+        public ActionResult SignOut()
+        {
+            Session["useremail"] = null;
+            return RedirectToAction("Index");
+        }
+        public ActionResult gttingLog(Registered log)
+        {
+            if (log.Email == "admin@shop.example" && log.Password == "admin")
+            {
+                return RedirectToAction("AdminHome", "Admin");
+            }
+            Registered b = ed.Registereds.FirstOrDefault(x => x.Email == log.Email && x.Password == log.Password);
+            if (b != null)
+            {
+                Session["useremail"] = log.Email;
+                return View("Index",ip.GetList());
+            }
+            else
+                return View("Login");
+        }
+        public ActionResult callUpdateProduct()
+        {
+            return RedirectToAction("EnterNametoUpdate", "Admin");
+        }
+        public ActionResult BuyingProduct()
+        {
+            return View();
+        }
+        public ActionResult goToCat()
+        {
+            return RedirectToAction("callCategory","Admin");
+        }
+        public ActionResult search()
+        {
+            return View();
+        }
+        
+    }
+}
