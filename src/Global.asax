@@ -1,0 +1,1 @@
+<%@ Application Inherits="salePoint.MvcApplication" Language="C#" %>
