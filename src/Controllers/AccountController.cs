@@ -28,7 +28,7 @@ namespace salePoint.Controllers
 
             Session["useremail"] = b.Email;
             Session.Timeout = 10;
-            return View("Index","Home");
+            return RedirectToAction("Index", "Home");
             }
     }
 }

@@ -63,7 +63,9 @@ namespace salePoint.Controllers
         public ActionResult PlaceOrder(Order o)
         {
             string email = Session["useremail"].ToString();
-            ed.Registereds.First(x => x.Email == email);
+            o.UserID = ed.Registereds.First(x => x.Email == email).RegID;
+            ed.Orders.Add(o);
+            ed.SaveChanges();
 
             return View("Index", ip.GetList());
         }
