@@ -30,7 +30,7 @@ namespace salePoint.Controllers
                 var file = Request.Files[a];
                 var fname = file.FileName.Split('.');
                 p.ProductImage = p.ProdID + "-" + a + "." + fname[1];
-                file.SaveAs(Server.MapPath("~\\Images\\" + p.ProductImage));
+                file.SaveAs(Server.MapPath("~/Images/" + p.ProductImage));
             }
             string path = "/Images/";
             p.ProductImage = path + p.ProductImage;

@@ -22,7 +22,7 @@ namespace salePoint.Models
         public int GetMaxID()
         {
             int max = 0;
-            max = entity.Products.Max(p => p.ProdID);
+            max = entity.Products.Max(p => (int?)p.ProdID) ?? 0;
             return max;
         }
         public bool deleteProducts(Product p)
