@@ -9,6 +9,11 @@ namespace salePoint.Controllers
     {
         ProductRepository pr=new ProductRepository();
         MyDataBaseEntities edm = new MyDataBaseEntities();
+        protected override void OnActionExecuting(ActionExecutingContext filterContext)
+        {
+            if (Session["uname"] == null)
+                filterContext.Result = RedirectToAction("Login", "Home");
+        }
         // GET: Admin
         public ActionResult AdminHome()
         {

@@ -94,6 +94,7 @@ namespace salePoint.Controllers
         {
             if (log.Email == "admin@shop.example" && log.Password == "admin")
             {
+                Session["uname"] = log.Email;
                 return RedirectToAction("AdminHome", "Admin");
             }
             Registered b = ed.Registereds.FirstOrDefault(x => x.Email == log.Email && x.Password == log.Password);
