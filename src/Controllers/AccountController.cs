@@ -2,6 +2,7 @@ using salePoint.Models;
 using System;
 using System.Linq;
 using System.Web;
+using System.Web.Configuration;
 using System.Web.Mvc;
 using System.Web.Routing;
 
@@ -14,7 +15,7 @@ namespace salePoint.Controllers
         public ActionResult LogIn(Registered r)
         {
            
-            if (r.Email == "admin@shop.example" && r.Password == "admin")
+            if (r.Email == WebConfigurationManager.AppSettings["AdminEmail"] && r.Password == WebConfigurationManager.AppSettings["AdminPassword"])
             {
                 Session["uname"] = r.Email;
                 Session.Timeout = 10;

@@ -2,6 +2,7 @@ using salePoint.Models;
 using System;
 using System.Linq;
 using System.Web;
+using System.Web.Configuration;
 using System.Web.Mvc;
 
 namespace salePoint.Controllers
@@ -92,7 +93,7 @@ namespace salePoint.Controllers
         }
         public ActionResult gttingLog(Registered log)
         {
-            if (log.Email == "admin@shop.example" && log.Password == "admin")
+            if (log.Email == WebConfigurationManager.AppSettings["AdminEmail"] && log.Password == WebConfigurationManager.AppSettings["AdminPassword"])
             {
                 Session["uname"] = log.Email;
                 return RedirectToAction("AdminHome", "Admin");
