@@ -1,5 +1,7 @@
 using salePoint.Models;
 using System;
+using System.IO;
+using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 
@@ -33,8 +35,10 @@ namespace salePoint.Controllers
             for (int a = 0; a < Request.Files.Count; a++)
             {
                 var file = Request.Files[a];
-                var fname = file.FileName.Split('.');
-                p.ProductImage = p.ProdID + "-" + a + "." + fname[1];
+                var ext = Path.GetExtension(file.FileName).ToLower();
+                if (!new[] { ".jpg", ".jpeg", ".png", ".gif", ".bmp" }.Contains(ext))
+                    return View();
+                p.ProductImage = p.ProdID + "-" + a + ext;
                 file.SaveAs(Server.MapPath("~/Images/" + p.ProductImage));
             }
             string path = "/Images/";
