@@ -63,6 +63,8 @@ namespace salePoint.Controllers
         }
         public ActionResult PlaceOrder(Order o)
         {
+            if (Session["useremail"] == null)
+                return View("Login");
             string email = Session["useremail"].ToString();
             o.UserID = ed.Registereds.First(x => x.Email == email).RegID;
             ed.Orders.Add(o);
