@@ -31,5 +31,11 @@ namespace salePoint.Controllers
             Session.Timeout = 10;
             return RedirectToAction("Index", "Home");
             }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                ed.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }

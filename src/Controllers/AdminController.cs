@@ -16,6 +16,15 @@ namespace salePoint.Controllers
             if (Session["uname"] == null)
                 filterContext.Result = RedirectToAction("Login", "Home");
         }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                pr.Dispose();
+                edm.Dispose();
+            }
+            base.Dispose(disposing);
+        }
         // GET: Admin
         public ActionResult AdminHome()
         {

@@ -125,6 +125,14 @@ namespace salePoint.Controllers
         {
             return View();
         }
-        
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                ip.Dispose();
+                ed.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }

@@ -1,10 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 
 namespace salePoint.Models
 {
-    public class ProductRepository
+    public class ProductRepository : IDisposable
     {
         MyDataBaseEntities entity = new MyDataBaseEntities();
 
@@ -69,6 +70,10 @@ namespace salePoint.Models
         }
         public List<Category> GetListOfCategory() {
             return entity.Categories.Select(x => x).ToList();
+        }
+        public void Dispose()
+        {
+            entity.Dispose();
         }
     }
 }
