@@ -22,9 +22,7 @@ namespace salePoint.Models
         }
         public int GetMaxID()
         {
-            int max = 0;
-            max = entity.Products.Max(p => (int?)p.ProdID) ?? 0;
-            return max;
+            return entity.Products.Max(p => (int?)p.ProdID) ?? 0;
         }
         public bool deleteProducts(Product p)
         {
@@ -40,11 +38,11 @@ namespace salePoint.Models
         }
         public List<Product> GetList(Product p)
         {
-            return entity.Products.Where(x => x.ProdID == p.ProdID || x.Productname == p.Productname).Select(x => x).ToList();
+            return entity.Products.Where(x => x.ProdID == p.ProdID || x.Productname == p.Productname).ToList();
         }
         public List<Product> GetList()
         {
-            return entity.Products.Select(x => x).ToList();
+            return entity.Products.ToList();
         }
         public bool updateNow(Product p)
         {
@@ -60,8 +58,8 @@ namespace salePoint.Models
                 return false;
         }
         public bool addCategoriesByAdmin(Category c) {
-            Category gett = entity.Categories.Add(c);
-            if (gett != null) {
+            Category cnew = entity.Categories.Add(c);
+            if (cnew != null) {
                 entity.SaveChanges();
                 return true;
             }
@@ -69,7 +67,7 @@ namespace salePoint.Models
                 return false;
         }
         public List<Category> GetListOfCategory() {
-            return entity.Categories.Select(x => x).ToList();
+            return entity.Categories.ToList();
         }
         public void Dispose()
         {
