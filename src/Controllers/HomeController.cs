@@ -9,12 +9,12 @@ namespace salePoint.Controllers
 {
     public class HomeController : Controller
     {
-        ProductRepository ip = new ProductRepository();
+        ProductRepository pr = new ProductRepository();
         MyDataBaseEntities ed = new MyDataBaseEntities();
         public ActionResult Index()
         {
-            Session["cat"] = ip.GetListOfCategory();
-            return View(ip.GetList());
+            Session["cat"] = pr.GetListOfCategory();
+            return View(pr.GetList());
         }
         public ActionResult Login()
         {
@@ -70,7 +70,7 @@ namespace salePoint.Controllers
             ed.Orders.Add(o);
             ed.SaveChanges();
 
-            return View("Index", ip.GetList());
+            return View("Index", pr.GetList());
         }
         public ActionResult callRemoveProducts()
         {
@@ -104,7 +104,7 @@ namespace salePoint.Controllers
             if (b != null)
             {
                 Session["useremail"] = log.Email;
-                return View("Index",ip.GetList());
+                return View("Index",pr.GetList());
             }
             else
                 return View("Login");
@@ -129,7 +129,7 @@ namespace salePoint.Controllers
         {
             if (disposing)
             {
-                ip.Dispose();
+                pr.Dispose();
                 ed.Dispose();
             }
             base.Dispose(disposing);
